@@ -7,6 +7,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using ObstacleDetection.DevModel;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection
 {
@@ -231,7 +232,7 @@ namespace ObstacleDetection
                     string strIP = "";
                     if (this.m_bPlayDemo)
                     {
-                        strIP = "rtsp://184.72.239.149/vod/mp4://BigBuckBunny_175k.mov";
+                        strIP = CSingleInstance<CIniMgt>.GetInstance().GetDemoUrl();
                     }
                     else
                     {
@@ -302,7 +303,7 @@ namespace ObstacleDetection
                     string strIP = "";
                     if (this.m_bPlayDemo)
                     {
-                        strIP = "rtsp://184.72.239.149/vod/mp4://BigBuckBunny_175k.mov";
+                        strIP = CSingleInstance<CIniMgt>.GetInstance().GetDemoUrl();
                     }
                     else
                     {
@@ -341,8 +342,8 @@ namespace ObstacleDetection
             string strPort = CSingleInstance<CIniMgt>.GetInstance().GetVideoPort();
             if (this.m_bPlayDemo)
             {
-                m_hwShortPlay = Play("rtsp://184.72.239.149/vod/mp4://BigBuckBunny_175k.mov", this.m_picShort.Handle);
-                m_hwLongPlayPtr = Play("rtsp://184.72.239.149/vod/mp4://BigBuckBunny_175k.mov", this.m_picLong.Handle);
+                m_hwShortPlay = Play(CSingleInstance<CIniMgt>.GetInstance().GetDemoUrl(), this.m_picShort.Handle);
+                m_hwLongPlayPtr = Play(CSingleInstance<CIniMgt>.GetInstance().GetDemoUrl(), this.m_picLong.Handle);
             }
             while (!m_bExitFlag)
             {

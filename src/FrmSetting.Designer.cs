@@ -63,6 +63,7 @@ namespace ObstacleDetection
             this.m_lbSetLongParam = new System.Windows.Forms.Label();
             this.m_lbChoosePointTwo = new System.Windows.Forms.Label();
             this.m_lbSetShortParam = new System.Windows.Forms.Label();
+            this.m_lbTimeCheck = new System.Windows.Forms.Label();
             this.m_lbChoosePointOne = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -560,6 +561,7 @@ namespace ObstacleDetection
             this.m_lbGuidenceExport.TabIndex = 24;
             this.m_lbGuidenceExport.Text = "导出";
             this.m_lbGuidenceExport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.m_lbGuidenceExport.Click += new System.EventHandler(this.m_lbGuidenceExport_Click);
             // 
             // panel28
             // 
@@ -641,6 +643,7 @@ namespace ObstacleDetection
             this.panel4.Controls.Add(this.m_lbSetLongParam);
             this.panel4.Controls.Add(this.m_lbChoosePointTwo);
             this.panel4.Controls.Add(this.m_lbSetShortParam);
+            this.panel4.Controls.Add(this.m_lbTimeCheck);
             this.panel4.Controls.Add(this.m_lbChoosePointOne);
             this.panel4.Controls.Add(this.label11);
             this.panel4.Location = new System.Drawing.Point(3, 3);
@@ -706,6 +709,19 @@ namespace ObstacleDetection
             this.m_lbSetShortParam.TabIndex = 9;
             this.m_lbSetShortParam.Text = "参数下发";
             this.m_lbSetShortParam.Click += new System.EventHandler(this.m_lbSetShortParam_Click);
+            // 
+            // m_lbTimeCheck
+            // 
+            this.m_lbTimeCheck.AutoSize = true;
+            this.m_lbTimeCheck.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(56)))), ((int)(((byte)(167)))), ((int)(((byte)(255)))));
+            this.m_lbTimeCheck.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_lbTimeCheck.ForeColor = System.Drawing.Color.White;
+            this.m_lbTimeCheck.Location = new System.Drawing.Point(468, 98);
+            this.m_lbTimeCheck.Name = "m_lbTimeCheck";
+            this.m_lbTimeCheck.Size = new System.Drawing.Size(39, 20);
+            this.m_lbTimeCheck.TabIndex = 13;
+            this.m_lbTimeCheck.Text = "校时";
+            this.m_lbTimeCheck.Click += new System.EventHandler(this.m_lbTimeCheck_Click);
             // 
             // m_lbChoosePointOne
             // 
@@ -1646,6 +1662,7 @@ namespace ObstacleDetection
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Label m_lbSetShortParam;
+        private System.Windows.Forms.Label m_lbTimeCheck;
         private System.Windows.Forms.Label m_lbChoosePointOne;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label m_lbSetLongParam;

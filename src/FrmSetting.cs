@@ -61,10 +61,10 @@ namespace ObstacleDetection
                 m_cali_slave_cmd = new CMsgCalibrationCmd();
             }   
 
-            IPAddress ipMasterCammandAddress = IPAddress.Parse("192.168.0.20");
+            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetMasterIP());
             m_MasterCaliIPAddress = new IPEndPoint(ipMasterCammandAddress, 8666);
 
-            IPAddress ipSlaveCammandAddress = IPAddress.Parse("192.168.0.20");
+            IPAddress ipSlaveCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetMasterIP());
             m_SlaveCaliIPAddress = new IPEndPoint(ipSlaveCammandAddress, 8667);
         }
 
@@ -127,7 +127,7 @@ namespace ObstacleDetection
             {
                 m_pv_MaterCtl = new CMsgMasterControl();
             }
-            IPAddress ipMasterCammandAddress = IPAddress.Parse("192.168.0.20");
+            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetMasterIP());
             m_MasterControlIPAddress = new IPEndPoint(ipMasterCammandAddress, 8668);
 
         }
@@ -730,7 +730,7 @@ namespace ObstacleDetection
             cMsgPowerControl.Dev_Id = iDevID;
             cMsgPowerControl.ON_OFF = byStatus;
             CArmKernelCSC cArmKernel = CSingleInstance<CModelMgt>.GetInstance().m_cArmKernel;
-            IPAddress ipMasterCammandAddress = IPAddress.Parse("192.168.0.30");
+            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
             IPEndPoint ipMasterControlIPAddress = new IPEndPoint(ipMasterCammandAddress, 8666);
             Byte[] aMessage = MessagePackSerializer.Serialize(cMsgPowerControl);
             aMessage = CSingleInstance<CMessagePack>.GetInstance().AddHeader(aMessage);
@@ -753,7 +753,7 @@ namespace ObstacleDetection
             cMsgHeartBeat.cMsgDefine.receiver = 0x0500;
             cMsgHeartBeat.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
 
-            IPAddress ipMasterCammandAddress = IPAddress.Parse("192.168.0.30");
+            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
             IPEndPoint ipMasterControlIPAddress = new IPEndPoint(ipMasterCammandAddress, 8666);
             Byte[] aMessage = MessagePackSerializer.Serialize(cMsgHeartBeat);
             aMessage = CSingleInstance<CMessagePack>.GetInstance().AddHeader(aMessage);
@@ -797,6 +797,9 @@ namespace ObstacleDetection
 
         private void m_lbTimeCheck_Click(object sender, EventArgs e)
         {
+            SendTimeCheck(0x0200);
+            SendTimeCheck(0x0101);
+            SendTimeCheck(0x0102);
         }
 
         //校时命令发送

@@ -1,6 +1,7 @@
 using ObstacleDetection.MessagePack;
 using System;
 using System.Net;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {

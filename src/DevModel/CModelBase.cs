@@ -4,6 +4,7 @@ using System.Net;
 
 
 using ObstacleDetection.MessagePack;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {

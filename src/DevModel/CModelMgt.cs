@@ -1,5 +1,6 @@
 using ObstacleDetection.MessagePack;
 using System.Net;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {
@@ -73,6 +74,7 @@ namespace ObstacleDetection.DevModel
         {
             m_cVideoHandleShort.SetModelNo(CModelBase.m_iFirstVideoHandleNo);
             m_cVideoHandleLong.SetModelNo(CModelBase.m_iSecondVideoHandleNo);
+            m_cMvb.SetModelNo(CModelBase.m_iArmToMvbNo);
 
         }
 

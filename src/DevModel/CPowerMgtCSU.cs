@@ -1,5 +1,6 @@
 using ObstacleDetection.MessagePack;
 using System.Net;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {

@@ -1,6 +1,7 @@
 using System;
 using ObstacleDetection.MessagePack;
 using System.Net;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {

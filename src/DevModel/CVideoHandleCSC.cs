@@ -4,6 +4,7 @@ using ObstacleDetection.MessagePack;
 using System.Net;
 
 using System.Threading;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.DevModel
 {

@@ -6,6 +6,7 @@ using System.Text;
 using ObstacleDetection;
 using System.Net;
 using System.Threading;
+using ObstacleDetection.Util;
 
 namespace ObstacleDetection.MessagePack
 {

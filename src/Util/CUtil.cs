@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using GIS.CarControl;
 
 namespace ObstacleDetection.Util
 {

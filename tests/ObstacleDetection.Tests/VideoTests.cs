@@ -1,0 +1,91 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using ObstacleDetection.DevModel;
+using ObstacleDetection.MessagePack;
+using Xunit;
+
+namespace ObstacleDetection.Tests
+{
+    /// <summary>
+    /// The main window and the camera video; the streams come from the camera stand-in that
+    /// stubs/run.sh starts on 127.0.0.1:8554.
+    /// </summary>
+    public class VideoTests
+    {
+        private static FrmMain s_frmMain;
+        private static FakeBoard s_video1, s_video2;
+        private readonly CRtspReceive m_cRtsp = CSingleInstance<CRtspReceive>.GetInstance();
+
+        public VideoTests()
+        {
+            TestEnv.Start();
+            if (s_frmMain == null)
+            {
+                s_frmMain = new FrmMain();
+                s_frmMain.Show();
+                s_video1 = new FakeBoard(0x0101);
+                s_video2 = new FakeBoard(0x0102);
+            }
+        }
+
+        private static void Heartbeats()
+        {
+            s_video1.Send(new CMsgHeartBeat(), CMessagePack.m_iHeartBeat);
+            s_video2.Send(new CMsgHeartBeat(), CMessagePack.m_iHeartBeat);
+        }
+
+        private bool Playing(IntPtr ptrPlayer)
+        {
+            return ptrPlayer != IntPtr.Zero && CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_is_playing_s(ptrPlayer);
+        }
+
+        // Job 1: the main window hands its two camera boxes to the video receiver when it loads.
+        [Fact]
+        public void MainWindowHandsItsCameraBoxesToTheVideo()
+        {
+            Assert.Same(TestEnv.Get<PictureBox>(s_frmMain, "m_picShort"), m_cRtsp.m_picShort);
+            Assert.Same(TestEnv.Get<PictureBox>(s_frmMain, "m_picLong"), m_cRtsp.m_picLong);
+        }
+
+        // Job 12: both streams play once the video boards' endpoints are known, decode-only play
+        // raises a frame for its camera, and a stopped stream is played again while its board is online.
+        [Fact]
+        public void BothStreamsPlayAndDecodeOnlyFramesArrive()
+        {
+            Heartbeats();
+            Assert.True(TestEnv.WaitFor(() => Playing(m_cRtsp.m_hwShortPlay) && Playing(m_cRtsp.m_hwLongPlayPtr), 15000));
+
+            Size szFrame = Size.Empty;
+            bool bShort = false;
+            CRtspReceive.DgGetPicImage dgFrame = (type, img) =>
+            {
+                bShort = type;
+                szFrame = img.Size;
+            };
+            CRtspReceive.eveGetPicImage += dgFrame;
+            m_cRtsp.PlayWithoutDisplay("rtsp://127.0.0.1:8554/live/1/1", m_cRtsp.m_picShort.Handle);
+            Assert.True(TestEnv.WaitFor(() => szFrame != Size.Empty, 15000));
+            CRtspReceive.eveGetPicImage -= dgFrame;
+            Assert.True(bShort);
+            Assert.Equal(new Size(1920, 1080), szFrame);
+            m_cRtsp.StopWithoutDisplay(m_cRtsp.m_hwShortPlay);
+        }
+
+        [Fact]
+        public void StoppedStreamIsPlayedAgainWhileItsBoardIsOnline()
+        {
+            Heartbeats();
+            Assert.True(TestEnv.WaitFor(() => Playing(m_cRtsp.m_hwLongPlayPtr), 15000));
+            IntPtr ptrOld = m_cRtsp.m_hwLongPlayPtr;
+            CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_pause_s(ptrOld);
+            Assert.True(TestEnv.WaitFor(() =>
+            {
+                Heartbeats();
+                Thread.Sleep(200);
+                return m_cRtsp.m_hwLongPlayPtr != ptrOld && Playing(m_cRtsp.m_hwLongPlayPtr);
+            }, 25000));
+        }
+    }
+}
