@@ -41,7 +41,7 @@ def serve(conn, clip):
                     session, transport, client_port + 100, client_port + 101)
             elif method == "PLAY" and sender is None and client_port:
                 sender = subprocess.Popen(
-                    ["runuser", "-u", "nobody", "--", "cvlc", "-q", clip, "--loop",
+                    ["setpriv", "--reuid=nobody", "--regid=nogroup", "--clear-groups", "cvlc", "-q", clip, "--loop",
                      "--sout", "#rtp{dst=127.0.0.1,port=%d,mux=ts}" % client_port],
                     env=dict(os.environ, HOME="/tmp"), stdout=subprocess.DEVNULL, stderr=subprocess.DEVNULL)
                 senders.add(sender)
@@ -55,8 +55,15 @@ def serve(conn, clip):
     finally:
         if sender:
             sender.terminate()
+            sender.wait()
             senders.discard(sender)
         conn.close()
+
+
+def stop(*_):
+    for sender in list(senders):
+        sender.terminate()
+    sys.exit(0)
 
 
 def main():
@@ -64,7 +71,7 @@ def main():
     ap.add_argument("--port", type=int, default=8554)
     ap.add_argument("clip")
     args = ap.parse_args()
-    signal.signal(signal.SIGTERM, lambda *_: [s.terminate() for s in list(senders)] and sys.exit(0) or sys.exit(0))
+    signal.signal(signal.SIGTERM, stop)
     srv = socket.socket()
     srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     srv.bind(("127.0.0.1", args.port))
