@@ -223,6 +223,7 @@ namespace ObstacleDetection
                         }
 
                     }
+                    CSingleInstance<CVlcSdk>.GetInstance().libvlc_free_c(ptrTracks);
                 }
 
                 // A player that stopped while the camera is offline is left alone and tried again
@@ -296,6 +297,7 @@ namespace ObstacleDetection
                         }
 
                     }
+                    CSingleInstance<CVlcSdk>.GetInstance().libvlc_free_c(ptrTracks);
                 }
 
                 if (!CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_is_playing_s(m_hwLongPlayPtr))
@@ -334,8 +336,9 @@ namespace ObstacleDetection
         /// </summary>
         public void Play()
         {
-            bool bShortStarted = false;
-            bool bLongStarted = false;
+            // In demo mode both players are started below and left to the reconnect threads.
+            bool bShortStarted = this.m_bPlayDemo;
+            bool bLongStarted = this.m_bPlayDemo;
             // Arguments passed here are ignored; the wrapper reads the libVLC options from
             // configuration.
             m_hVlc = CSingleInstance<CVlcSdk>.GetInstance().libvlc_new_c(0, "");
@@ -459,6 +462,9 @@ namespace ObstacleDetection
         /// </summary>
         public void StopAll()
         {
+            // The threads are told to exit first, and the released players are cleared, so a
+            // reconnect pass no longer reaches them.
+            this.m_bExitFlag = true;
             CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_release_c(m_hwShortMedia);
             this.m_hwShortMedia = IntPtr.Zero;
 
@@ -467,9 +473,11 @@ namespace ObstacleDetection
 
             CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_stop_c(this.m_hwShortPlay);
             CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_release_c(this.m_hwShortPlay);
+            this.m_hwShortPlay = IntPtr.Zero;
 
             CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_stop_c(this.m_hwLongPlayPtr);
             CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_release_c(this.m_hwLongPlayPtr);
+            this.m_hwLongPlayPtr = IntPtr.Zero;
         }
 
         /// <summary>
@@ -662,12 +670,14 @@ namespace ObstacleDetection
                 IntPtr hwPlayingMedia = CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_new_location_c(m_hVlc, strIp);
                 IntPtr player = CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_new_from_media_c(hwPlayingMedia);
                 CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_set_hwnd_c(player, hWnd);
-                CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_play_c(player);
                 CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_parse_c(hwPlayingMedia);
                 // Pitch is a whole row of 4-byte pixels with no padding.
                 this._pitch = this._width * this._pixelBytes;
-                CSingleInstance<CVlcSdk>.GetInstance().libvlc_video_set_format_c(player, "RGBA", (uint)this._width, (uint)this._height, (uint)this._pitch);
+                // BGRA is the byte order of the 32bpp bitmap that the unlock callback fills.
+                CSingleInstance<CVlcSdk>.GetInstance().libvlc_video_set_format_c(player, "BGRA", (uint)this._width, (uint)this._height, (uint)this._pitch);
                 CSingleInstance<CVlcSdk>.GetInstance().libvlc_video_set_callbacks_c(player, this._VideoLockCB, this._VideoUnlockCB, this._VideoDisplayCB, hWnd);
+                // Played only once the format and the callbacks are set, so every frame reaches them.
+                CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_play_c(player);
                 if (hWnd == this.m_picShort.Handle)
                 {
                     m_hwShortMediaWithoutPlay = hwPlayingMedia;

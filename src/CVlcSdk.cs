@@ -67,6 +67,9 @@ namespace ObstacleDetection
         [DllImport("libvlc.dll", CallingConvention = CallingConvention.Cdecl)]
         private static extern int libvlc_media_get_tracks_info(IntPtr p_mi, ref IntPtr pTracks);
 
+        [DllImport("libvlc.dll", CallingConvention = CallingConvention.Cdecl)]
+        private static extern void libvlc_free(IntPtr ptr);
+
 
         [DllImport("libvlc.dll", CallingConvention = CallingConvention.Cdecl)]
         private static extern void libvlc_video_set_format(IntPtr mediaPlayerInstance, string chroma,
@@ -138,6 +141,11 @@ namespace ObstacleDetection
         public int libvlc_media_get_tracks_info_c(IntPtr p_mi, ref IntPtr pTracks)
         {
             return libvlc_media_get_tracks_info(p_mi, ref pTracks);
+        }
+
+        public void libvlc_free_c(IntPtr ptr)
+        {
+            libvlc_free(ptr);
         }
 
         public void libvlc_video_set_format_c(IntPtr mediaPlayerInstance, string chroma,

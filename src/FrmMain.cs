@@ -27,6 +27,7 @@ namespace ObstacleDetection
             frmSetting.m_imgShortCamera = CSingleInstance<CUtil>.GetInstance().GetBitmapFromControl(m_picShort, m_picShort.Width, m_picShort.Height);
             frmSetting.m_imgLongCamera = CSingleInstance<CUtil>.GetInstance().GetBitmapFromControl(m_picLong, m_picLong.Width, m_picLong.Height);
             frmSetting.ShowDialog();
+            frmSetting.Dispose();
         }
     }
 }

@@ -10,6 +10,7 @@ namespace ObstacleDetection
             {
                 components.Dispose();
             }
+            MessagePack.CMessagePack.m_eventReceiveClientMsg -= new MessagePack.CMessagePack.m_dgReceiveClientMsg(ReceiveClientMsg);
             base.Dispose(disposing);
         }
 

@@ -169,11 +169,12 @@ namespace ObstacleDetection
             Byte[] aMessage = MessagePackSerializer.Serialize(m_pv_MaterCtl);
             aMessage = CSingleInstance<CMessagePack>.GetInstance().AddHeader(aMessage);
 
-            // The status text is switched to "please wait" here, but nothing in this method
-            // switches it back.
+            // The status text reads "please wait" while the command is sent, then goes back.
             label1.Text = "参数正在设置，请等待...";
             label1.ForeColor = Color.Red;
             CSingleInstance<CAsyncSocketUDPServer>.GetInstance().Send(aMessage, m_MasterControlIPAddress);
+            label1.Text = "状态监测";
+            label1.ForeColor = Color.Black;
         }
 
 
@@ -205,8 +206,8 @@ namespace ObstacleDetection
             m_imgShortCamera = null;
             m_imgLongCamera = null;
            
-            // The subscription is to a static event, so it stays in place until the matching
-            // removal in the finalizer.
+            // The subscription is to a static event, so it stays in place until Dispose removes
+            // it.
             CMessagePack.m_eventReceiveClientMsg += new CMessagePack.m_dgReceiveClientMsg(ReceiveClientMsg);
             // One tick runs immediately so the lights, load values and power Tags are filled in
             // before the first timer tick, which only comes after 3000 ms. The power click handler
@@ -239,8 +240,15 @@ namespace ObstacleDetection
                 {
                     // This wakes whichever semaphore is in the static field at this moment.
                     // SetParam replaces that semaphore before each send, so a late answer to an
-                    // earlier request cannot satisfy a new wait.
-                    m_seParamSignalHandle.Release();
+                    // earlier request cannot satisfy a new wait. An answer that finds one already
+                    // held is dropped.
+                    try
+                    {
+                        m_seParamSignalHandle.Release();
+                    }
+                    catch (SemaphoreFullException)
+                    {
+                    }
                 }
             }
             else if(54 == cMessage.cMsgDefine.msgid)
@@ -254,7 +262,13 @@ namespace ObstacleDetection
                 {
                     // Same pattern as the parameter answer, with m_seTimeCheckHandle replaced by
                     // SendTimeCheck before each send.
-                    m_seTimeCheckHandle.Release();
+                    try
+                    {
+                        m_seTimeCheckHandle.Release();
+                    }
+                    catch (SemaphoreFullException)
+                    {
+                    }
                 }
             }
         }

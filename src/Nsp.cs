@@ -37,7 +37,7 @@ namespace ObstacleDetection
         IntPtr handle, //[in] int64
         IntPtr user_data, //[out] 指针
         uint result, //[in] 当前状态信息。0成功，非0失败
-        [MarshalAs(UnmanagedType.LPStr)] string file_name); //[in]视频图片的存储路径及文件名。UTF-8编码的字符串指针，函数返回后立即失效，外部若要使用需保存内容，若图片存储失败该值可能为空
+        [MarshalAs(UnmanagedType.LPUTF8Str)] string file_name); //[in]视频图片的存储路径及文件名。UTF-8编码的字符串指针，函数返回后立即失效，外部若要使用需保存内容，若图片存储失败该值可能为空
 
     /// <summary>
     /// 事件回调函数类型
@@ -59,8 +59,8 @@ namespace ObstacleDetection
         long param1, //[in] 数值类型的参数1
         long param2, //[in] 数值类型的参数2
         ulong param3, //[in] 无符号64位数值类型的参数3
-        [MarshalAs(UnmanagedType.LPStr)] string param4, //[in]字符串类型的参数4，UTF-8格式编码，函数返回后立即失效，外部若要使用需保存内容
-        [MarshalAs(UnmanagedType.LPStr)] string param5, //[in] 字符串类型的参数5，UTF-8格式编码，函数返回后立即失效，外部若要使用需保存内容
+        [MarshalAs(UnmanagedType.LPUTF8Str)] string param4, //[in]字符串类型的参数4，UTF-8格式编码，函数返回后立即失效，外部若要使用需保存内容
+        [MarshalAs(UnmanagedType.LPUTF8Str)] string param5, //[in] 字符串类型的参数5，UTF-8格式编码，函数返回后立即失效，外部若要使用需保存内容
         IntPtr param6); //[in] unsigned指针类型的参数6，由调用方保证有效性
 
     /// <summary>
@@ -115,7 +115,7 @@ namespace ObstacleDetection
         IntPtr handle, //[in] int64
         IntPtr user_data, //[in] 指针
         uint status, //[in] 录制状态信息。0录制开始，非0录制出错
-        [MarshalAs(UnmanagedType.LPStr)] string file_name); //[in] 文件存储路径及文件名(UTF-8编码)，函数返回后立即失效，外部若要使用需保存内容
+        [MarshalAs(UnmanagedType.LPUTF8Str)] string file_name); //[in] 文件存储路径及文件名(UTF-8编码)，函数返回后立即失效，外部若要使用需保存内容
 
     /// <summary>
     /// 视频帧渲染时间戳回调函数

@@ -33,7 +33,7 @@ def main():
     ap.add_argument("--heart", action="append", default=[],
                     help="BOARD=STATUS, the moduleStatus of a board's heartbeat, e.g. 0x0101=0")
     args = ap.parse_args()
-    heart = {0x0500: 0, 0x0101: 0, 0x0102: 0, 0x0200: 0x38, 0x0210: 0x40}
+    heart = {0x0500: 0, 0x0101: 0, 0x0102: 0, 0x0200: 0x38, 0x0210: 0}
     for item in args.heart:
         board, value = item.split("=")
         heart[int(board, 0)] = int(value, 0)

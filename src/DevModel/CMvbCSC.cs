@@ -52,7 +52,7 @@ namespace ObstacleDetection.DevModel
                         // m_iArmToMvbNo.
                         if (m_iArmToMvbNo == m_iModelNo)
                         {
-                            if ((cMsg.moduleStatus & 0x40) != 0)     //通讯状态为0表示正常
+                            if ((cMsg.moduleStatus & 0x40) == 0)     //通讯状态为0表示正常
                             {
                                 m_bCommunicatonStatus = true;
                             }

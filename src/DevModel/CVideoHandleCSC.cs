@@ -27,6 +27,7 @@ namespace ObstacleDetection.DevModel
         public UInt32 ReceiveStatus1;
         public UInt32 ReceiveStatus2;
         private Timer resetTimer;
+        private Timer resetTimer2;
 
 
         public CVideoHandleCSC()
@@ -43,10 +44,10 @@ namespace ObstacleDetection.DevModel
             // 0x7F00 is the value a slot holds when its unit has given no status.
             ReceiveStatus1 = 0x7F00;
             ReceiveStatus2 = 0x7F00;
-            // These are one-shot timers. Each fires once after 5000 ms and restores its slot to
-            // 0x7F00. Timeout.Infinite means they never repeat, and a later heartbeat does not
-            // restart them.
-            resetTimer = new Timer(ResetReceiveStatus2, null, 5000, Timeout.Infinite);
+            // These are one-shot timers, one field each so neither is collected before it fires.
+            // Each fires 5000 ms after the last heartbeat and restores its slot to 0x7F00; every
+            // heartbeat starts them again.
+            resetTimer2 = new Timer(ResetReceiveStatus2, null, 5000, Timeout.Infinite);
             resetTimer = new Timer(ResetReceiveStatus1, null, 5000, Timeout.Infinite);
             // The base constructor already hooked ReceiveClientMsgBase, so every message reaches
             // both handlers.
@@ -98,6 +99,8 @@ namespace ObstacleDetection.DevModel
                     // not own at 0x7F00.
                     ReceiveStatus1 = 0x7F00;
                     ReceiveStatus2 = 0x7F00;
+                    resetTimer.Change(5000, Timeout.Infinite);
+                    resetTimer2.Change(5000, Timeout.Infinite);
                    
                     if (m_iFirstVideoHandleNo == m_iModelNo)
                     {   

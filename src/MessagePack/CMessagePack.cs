@@ -169,7 +169,8 @@ namespace ObstacleDetection.MessagePack
         }
 
         /// <summary>
-        /// Takes one payload per wake-up, so at most about 100 messages per second are dispatched.
+        /// Takes one payload per pass and sleeps only after a pass that found the queue empty, so a
+        /// burst is dispatched without waiting between its payloads.
         /// </summary>
         public void HandleReceiveBuf()
         {
@@ -177,7 +178,10 @@ namespace ObstacleDetection.MessagePack
             Boolean bDataFind = false;
             while (!m_bExitFlag)
             {
-                Thread.Sleep(m_iPopReceiveBufInterval);
+                if (!bDataFind)
+                {
+                    Thread.Sleep(m_iPopReceiveBufInterval);
+                }
                 cReceiveTmpData = new STReceiveBufFormat();
                 bDataFind = false;
                 lock (m_arrReceiveBuf)

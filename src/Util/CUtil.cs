@@ -165,6 +165,8 @@ namespace ObstacleDetection.Util
             {
                 Picture = ZoomPicture(Picture, pic.Width, pic.Height, true);
             }
+            if (Picture == null)
+                return null;
 
             Bitmap bm = null;
             if (Picture.GetType() != typeof(Bitmap))
@@ -199,7 +201,7 @@ namespace ObstacleDetection.Util
                 for (int x = 0; x < width; x++)
                 {
                     //获取当前像素
-                    if (dStart == -1 && (*pixel == r && pixel[1] == g && pixel[2] == b))
+                    if (dStart == -1 && (*pixel == b && pixel[1] == g && pixel[2] == r))
                     {
                         dStart = x;
                         // Each run is widened by one pixel on the left and by one past its end on
@@ -207,7 +209,7 @@ namespace ObstacleDetection.Util
                         rect.X = x - 1;
                         rect.Y = y;
                     }
-                    else if (dStart > -1 && (*pixel != r || pixel[1] != g || pixel[2] != b))
+                    else if (dStart > -1 && (*pixel != b || pixel[1] != g || pixel[2] != r))
                     {
                         rect.Width = x - rect.X + 2;
                         region.Union(rect);
@@ -256,6 +258,8 @@ namespace ObstacleDetection.Util
             {
                 Picture = ZoomPicture(Picture, pic.Width, pic.Height, true);
             }
+            if (Picture == null)
+                return null;
 
             Bitmap bm = null;
             if (Picture.GetType() != typeof(Bitmap))
@@ -280,18 +284,24 @@ namespace ObstacleDetection.Util
 
             for (int y = 0; y < height; y++)
             {
-                // The run state is reset each row, so a run still open at the right edge is
-                // dropped and never added to the region.
+                // The run state is reset each row; a run that reaches the right edge is closed
+                // there first, as in ImageToRegionPx.
                 xDoCutting = -1;
                 for (int x = 0; x < width; x++)
                 {
-                    if (xDoCutting == -1 && (*pixel != r || pixel[1] != g || pixel[2] != b))
+                    if (xDoCutting == -1 && (*pixel != b || pixel[1] != g || pixel[2] != r))
                     {
                         xDoCutting = x;
                         rect.X = x - 1;
                         rect.Y = y;
                     }
-                    else if (xDoCutting > -1 && (*pixel == r && pixel[1] == g && pixel[2] == b))
+                    else if (xDoCutting > -1 && (*pixel == b && pixel[1] == g && pixel[2] == r))
+                    {
+                        rect.Width = x - rect.X + 2;
+                        region.Union(rect);
+                        xDoCutting = -1;
+                    }
+                    if (x == width - 1 && xDoCutting > -1)
                     {
                         rect.Width = x - rect.X + 2;
                         region.Union(rect);
@@ -618,9 +628,12 @@ namespace ObstacleDetection.Util
             BitBlt(dc2, 0, 0, rectangle.Width, rectangle.Height, dc1, 0, 0, 13369376);
             displaygraphics.ReleaseHdc(dc1);
             imagegraphics.ReleaseHdc(dc2);
+            displaygraphics.Dispose();
+            imagegraphics.Dispose();
 
             // The capture is always scaled to 352x288, whatever the size of the PictureBox.
             Bitmap ss = KiResizeImage(bmp, 352, 288);
+            bmp.Dispose();
             return ss;
         }
 
@@ -636,7 +649,9 @@ namespace ObstacleDetection.Util
             while (control != null)
             {
                 //窗口 = 窗口 + 父窗口 
-                left += control.Left;
+                // The top-level window adds where its client area is on screen, past its border
+                // and title bar, since the child offsets are relative to that area.
+                left += control.Parent == null ? control.PointToScreen(Point.Empty).X : control.Left;
                 Console.WriteLine("控件的名称为：" + control.Name + "  左边的值为：" + control.Left.ToString());
                 //获取父窗口，并重新赋值 
                 control = control.Parent;
@@ -657,7 +672,9 @@ namespace ObstacleDetection.Util
             while (control != null)
             {
                 //窗口 = 窗口 + 父窗口 
-                top += control.Top;
+                // The top-level window adds where its client area is on screen, past its border
+                // and title bar, since the child offsets are relative to that area.
+                top += control.Parent == null ? control.PointToScreen(Point.Empty).Y : control.Top;
                 //获取父窗口，并重新赋值 
                 control = control.Parent;
             }
@@ -697,6 +714,8 @@ namespace ObstacleDetection.Util
             // Draws destImg as 32x32 at (120,120) over sourceImg, then writes the result to
             // test3.png in the working directory.
             g.DrawImage(jpgpic, 120, 120, 32, 32);
+            g.Dispose();
+            jpgpic.Dispose();
             GC.Collect();
 
             string pathnamenew = "test3.png";

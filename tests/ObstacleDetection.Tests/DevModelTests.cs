@@ -60,9 +60,10 @@ namespace ObstacleDetection.Tests
             // CModelMgt gives the MVB model its number, so its heartbeats count
             CMvbCSC cMvb = CSingleInstance<CModelMgt>.GetInstance().m_cMvb;
             Assert.Equal(CModelBase.m_iArmToMvbNo, cMvb.m_iModelNo);
-            cMvb.ReceiveClientMsg(Msg(new CMsgHeartBeat { moduleStatus = 0x40 }, 0x0210, 1), s_from);
-            Assert.True(cMvb.m_bCommunicatonStatus);
+            // its communication bit 0x40 is clear while the communication is normal
             cMvb.ReceiveClientMsg(Msg(new CMsgHeartBeat { moduleStatus = 0 }, 0x0210, 1), s_from);
+            Assert.True(cMvb.m_bCommunicatonStatus);
+            cMvb.ReceiveClientMsg(Msg(new CMsgHeartBeat { moduleStatus = 0x40 }, 0x0210, 1), s_from);
             Assert.False(cMvb.m_bCommunicatonStatus);
         }
 

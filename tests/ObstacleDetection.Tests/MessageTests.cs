@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using MessagePack;
 using ObstacleDetection.DevModel;
 using ObstacleDetection.MessagePack;
@@ -80,6 +82,24 @@ namespace ObstacleDetection.Tests
             cPack.DataReceive(null, Datagram(good));
             cPack.DataReceive(null, Datagram(trailing));
             Assert.Equal(2, Queued(cPack));
+        }
+
+        [Fact]
+        public void ABurstOfPayloadsIsDispatchedWithoutWaitingBetweenThem()
+        {
+            CMessagePack cPack = new CMessagePack();
+            CMsgHeartBeat cMsg = new CMsgHeartBeat();
+            cMsg.cMsgDefine.sender = 0x7777;
+            cMsg.cMsgDefine.msgid = CMessagePack.m_iHeartBeat;
+            byte[] frame = FakeBoard.Frame(cMsg);
+            for (int i = 0; i < 400; i++)
+            {
+                cPack.DataReceive(null, Datagram(frame));
+            }
+            new Thread(cPack.HandleReceiveBuf) { IsBackground = true }.Start();
+            bool bDrained = TestEnv.WaitFor(() => Queued(cPack) == 0, 2000);
+            typeof(CMessagePack).GetField("m_bExitFlag", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cPack, true);
+            Assert.True(bDrained);
         }
 
         [Fact]

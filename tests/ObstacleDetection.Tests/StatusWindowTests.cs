@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using ObstacleDetection.DevModel;
 using ObstacleDetection.MessagePack;
@@ -53,6 +54,26 @@ namespace ObstacleDetection.Tests
             Assert.Equal(0, plShortWork.Tag);
             Assert.Equal(0, Control<Panel>("m_plShortVideo1Power").Tag);
             Assert.Equal("0%", Control<Label>("m_lbVideo1Cpu").Text);
+        }
+
+        private static int OpenStatusWindows()
+        {
+            Delegate dgEvent = (Delegate)typeof(CMessagePack).GetField("m_eventReceiveClientMsg", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            return Array.FindAll(dgEvent.GetInvocationList(), d => d.Target is FrmSetting).Length;
+        }
+
+        // The main window's "状态监测" opens the status window; once closed it handles no messages.
+        [Fact]
+        public void ClosedStatusWindowNoLongerHandlesBoardMessages()
+        {
+            int iBefore = OpenStatusWindows();
+            using (FrmMain frmMain = new FrmMain())
+            {
+                TestEnv.Get<PictureBox>(frmMain, "m_picShort").Size = new Size(16, 9);
+                TestEnv.Get<PictureBox>(frmMain, "m_picLong").Size = new Size(16, 9);
+                TestEnv.WithDialogs(() => TestEnv.Call(frmMain, "m_lbStatus_Click", null, EventArgs.Empty), f => f.Close());
+            }
+            Assert.Equal(iBefore, OpenStatusWindows());
         }
 
         // Job 4: opening the status window sends the calibration command to master and slave.
@@ -132,6 +153,21 @@ namespace ObstacleDetection.Tests
                 Assert.Equal(0x0104, video2.Wait<CMsgSetParam>(CMessagePack.m_iSetParam)[0].cMsgDefine.receiver);
                 video2.Answer = null;
                 Assert.Equal(new[] { "参数设置超时" }, TestEnv.MessageBoxes(() => m_frm.SetParam(new CMsgSetParam(), cBoard)));
+            }
+        }
+
+        [Fact]
+        public void AnswersThatNobodyWaitsForAreTakenWithoutError()
+        {
+            CMsgTimeCheckRet cTime = new CMsgTimeCheckRet { TimeStatus = 1 };
+            cTime.cMsgDefine.msgid = CMessagePack.m_iTimeCheck;
+            foreach (CMessageBase cAnswer in new[] { Answer51(1), cTime })
+            {
+                Assert.Null(Record.Exception(() =>
+                {
+                    m_frm.ReceiveClientMsg(cAnswer, TestEnv.MasterAndPower.EndPoint);
+                    m_frm.ReceiveClientMsg(cAnswer, TestEnv.MasterAndPower.EndPoint);
+                }));
             }
         }
 

@@ -79,6 +79,19 @@ namespace ObstacleDetection.Tests
             Assert.True(rgOther.IsVisible(4, 1));
             Assert.False(rgOther.IsVisible(4, 3));
             Assert.Null(m_cUtil.ImageToRegionPx(null, Color.Black, pic));
+
+            // colours whose red and blue differ, and a run that reaches the right edge
+            Bitmap bmpRed = Filled(10, 4, Color.Blue);
+            for (int x = 3; x < 10; x++)
+            {
+                bmpRed.SetPixel(x, 2, Color.Red);
+            }
+            Region rgRed = m_cUtil.ImageToRegionPx((Bitmap)bmpRed.Clone(), Color.Red, pic);
+            Assert.True(rgRed.IsVisible(5, 2));
+            Assert.False(rgRed.IsVisible(5, 0));
+            Region rgNotBlue = m_cUtil.ImageToUnRegionPx(bmpRed, Color.Blue, pic);
+            Assert.True(rgNotBlue.IsVisible(9, 2));
+            Assert.False(rgNotBlue.IsVisible(5, 0));
         }
 
         [Fact]

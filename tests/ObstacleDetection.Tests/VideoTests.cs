@@ -59,9 +59,11 @@ namespace ObstacleDetection.Tests
 
             Size szFrame = Size.Empty;
             bool bShort = false;
+            Color cBar = Color.Empty;
             CRtspReceive.DgGetPicImage dgFrame = (type, img) =>
             {
                 bShort = type;
+                cBar = ((Bitmap)img).GetPixel(840, 300);
                 szFrame = img.Size;
             };
             CRtspReceive.eveGetPicImage += dgFrame;
@@ -70,7 +72,30 @@ namespace ObstacleDetection.Tests
             CRtspReceive.eveGetPicImage -= dgFrame;
             Assert.True(bShort);
             Assert.Equal(new Size(1920, 1080), szFrame);
+            // the clip's fourth bar is blue
+            Assert.True(cBar.B > 150 && cBar.R < 100, cBar.ToString());
             m_cRtsp.StopWithoutDisplay(m_cRtsp.m_hwShortPlay);
+        }
+
+        [Fact]
+        public void StopAllEndsTheThreadsAndClearsThePlayers()
+        {
+            Heartbeats();
+            using (Form frm = new Form { ClientSize = new Size(400, 100) })
+            {
+                PictureBox picShort = new PictureBox { Size = new Size(190, 100) };
+                PictureBox picLong = new PictureBox { Location = new Point(200, 0), Size = new Size(190, 100) };
+                frm.Controls.Add(picShort);
+                frm.Controls.Add(picLong);
+                frm.Show();
+                CRtspReceive cRtsp = new CRtspReceive();
+                cRtsp.Run(picShort, picLong);
+                Assert.True(TestEnv.WaitFor(() => Playing(cRtsp.m_hwShortPlay) && Playing(cRtsp.m_hwLongPlayPtr), 15000));
+                cRtsp.StopAll();
+                Assert.True(cRtsp.m_bExitFlag);
+                Assert.Equal(IntPtr.Zero, cRtsp.m_hwShortPlay);
+                Assert.Equal(IntPtr.Zero, cRtsp.m_hwLongPlayPtr);
+            }
         }
 
         [Fact]
