@@ -30,7 +30,7 @@ namespace ObstacleDetection.Tests
             return new int[] { p.XA1, p.YA1, p.XA2, p.YA2, p.XB1, p.YB1, p.XB2, p.YB2, p.Y_end };
         }
 
-        // Job 6: the points chosen on the camera picture become the board's parameters.
+        // The points chosen on the camera picture become the board's parameters.
         [Fact]
         public void ChoosePointFillsTheParametersThatSetParamSends()
         {
@@ -78,7 +78,7 @@ namespace ObstacleDetection.Tests
             return lstFiles;
         }
 
-        // Job 9: the four export labels open the export of their FTP folder.
+        // The four export labels open the export of their FTP folder.
         [Fact]
         public void ExportLabelsListTheirFtpFolders()
         {
@@ -88,7 +88,7 @@ namespace ObstacleDetection.Tests
             Assert.Equal(new[] { "FrmFtpFileDownload:video-sample.txt" }, ListedBy("M_lbVideo2Export_Click"));
         }
 
-        // Job 10: the weak-current board's log export, kept and reopened.
+        // The weak-current board's log export, kept and reopened.
         [Fact]
         public void WeakCurrentLogExportListsTheLogFolderAndReopens()
         {

@@ -19,7 +19,7 @@ namespace ObstacleDetection.Tests
             TestEnv.Start();
         }
 
-        // Job 2: datagrams from the boards reach the device models through the UDP server, the
+        // Datagrams from the boards reach the device models through the UDP server, the
         // frame check, the queue and the decoder.
         [Fact]
         public void BoardMessagesOverUdpUpdateTheDeviceModels()

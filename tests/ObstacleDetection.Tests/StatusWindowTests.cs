@@ -18,7 +18,7 @@ namespace ObstacleDetection.Tests
             return TestEnv.Get<T>(m_frm, name);
         }
 
-        // Job 3: the lights, loads and power icons follow the power board's status word, and each
+        // The lights, loads and power icons follow the power board's status word, and each
         // tick sends a heartbeat to the power board.
         [Fact]
         public void TickShowsTheStatusWordAndSendsAHeartbeat()
@@ -76,7 +76,7 @@ namespace ObstacleDetection.Tests
             Assert.Equal(iBefore, OpenStatusWindows());
         }
 
-        // Job 4: opening the status window sends the calibration command to master and slave.
+        // Opening the status window sends the calibration command to master and slave.
         [Fact]
         public void OpeningSendsCalibrationToMasterAndSlave()
         {
@@ -86,7 +86,7 @@ namespace ObstacleDetection.Tests
             Assert.Equal(new int[] { 0x0100, 0x0101, 1 }, new int[] { cSlave.cMsgDefine.sender, cSlave.cMsgDefine.receiver, cSlave.cmd });
         }
 
-        // Job 5: a click on a power icon asks for the opposite of its state, then sends a heartbeat.
+        // A click on a power icon asks for the opposite of its state, then sends a heartbeat.
         [Fact]
         public void PowerClickSendsTheOppositeOfTheIconState()
         {
@@ -115,7 +115,7 @@ namespace ObstacleDetection.Tests
             return cAnswer;
         }
 
-        // Job 7: "参数下发" sends the chosen parameters to the board that sent its heartbeat, and
+        // "参数下发" sends the chosen parameters to the board that sent its heartbeat, and
         // reports its answer.
         [Fact]
         public void SetParamSendsToTheVideoBoardAndReportsItsAnswer()
@@ -171,7 +171,7 @@ namespace ObstacleDetection.Tests
             }
         }
 
-        // Job 8: "校时" checks the time of the ARM board and both video boards in turn.
+        // "校时" checks the time of the ARM board and both video boards in turn.
         [Fact]
         public void TimeCheckAsksTheThreeBoardsAndReportsEachAnswer()
         {
@@ -205,7 +205,7 @@ namespace ObstacleDetection.Tests
             }
         }
 
-        // Job 11: master control start and stop.
+        // Master control start and stop.
         [Fact]
         public void MasterControlSendsStartThenStop()
         {

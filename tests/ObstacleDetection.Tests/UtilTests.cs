@@ -25,7 +25,7 @@ namespace ObstacleDetection.Tests
             return bmp;
         }
 
-        // Job 13: the picture of a shown box, zoomed, rotated and resized.
+        // The picture of a shown box, zoomed, rotated and resized.
         [Fact]
         public void PictureOfABoxIsZoomedRotatedAndResized()
         {

@@ -41,7 +41,7 @@ namespace ObstacleDetection.Tests
             return ptrPlayer != IntPtr.Zero && CSingleInstance<CVlcSdk>.GetInstance().libvlc_media_player_is_playing_s(ptrPlayer);
         }
 
-        // Job 1: the main window hands its two camera boxes to the video receiver when it loads.
+        // The main window hands its two camera boxes to the video receiver when it loads.
         [Fact]
         public void MainWindowHandsItsCameraBoxesToTheVideo()
         {
@@ -49,7 +49,7 @@ namespace ObstacleDetection.Tests
             Assert.Same(TestEnv.Get<PictureBox>(s_frmMain, "m_picLong"), m_cRtsp.m_picLong);
         }
 
-        // Job 12: both streams play once the video boards' endpoints are known, decode-only play
+        // Both streams play once the video boards' endpoints are known, decode-only play
         // raises a frame for its camera, and a stopped stream is played again while its board is online.
         [Fact]
         public void BothStreamsPlayAndDecodeOnlyFramesArrive()
