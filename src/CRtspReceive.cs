@@ -130,8 +130,8 @@ namespace ObstacleDetection
         /// Busy flags for the lock and unlock callbacks, one per camera, keyed by the picture box
         /// handle passed as the opaque value.
         /// </summary>
-        private bool m_objShort = false;
-        private bool m_objLong = false;
+        private bool m_bShortLocked = false;
+        private bool m_bLongLocked = false;
 
         public CRtspReceive()
         {
@@ -488,11 +488,11 @@ namespace ObstacleDetection
         {
             if (opaque == this.m_picShort.Handle)
             {
-                m_objShort = true;
+                m_bShortLocked = true;
             }
             else
             {
-                m_objLong = true;
+                m_bLongLocked = true;
             }
         }
 
@@ -504,11 +504,11 @@ namespace ObstacleDetection
         {
             if (opaque == this.m_picShort.Handle)
             {
-                m_objShort = false;
+                m_bShortLocked = false;
             }
             else
             {
-                m_objLong = false;
+                m_bLongLocked = false;
             }
         }
 
@@ -520,11 +520,11 @@ namespace ObstacleDetection
         {
             if (opaque == this.m_picShort.Handle)
             {
-                return m_objShort;
+                return m_bShortLocked;
             }
             else
             {
-                return m_objLong;
+                return m_bLongLocked;
             }
         }
 

@@ -70,7 +70,7 @@ namespace ObstacleDetection
             this.panel3 = new System.Windows.Forms.Panel();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.panel13 = new System.Windows.Forms.Panel();
-            this.m_1bArmGPU = new System.Windows.Forms.Label();
+            this.m_lbArmGpu = new System.Windows.Forms.Label();
             this.label42 = new System.Windows.Forms.Label();
             this.label40 = new System.Windows.Forms.Label();
             this.panel27 = new System.Windows.Forms.Panel();
@@ -785,21 +785,21 @@ namespace ObstacleDetection
             // 
             this.panel13.BackgroundImage = global::ObstacleDetection.Properties.Resources._4_13;
             this.panel13.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.panel13.Controls.Add(this.m_1bArmGPU);
+            this.panel13.Controls.Add(this.m_lbArmGpu);
             this.panel13.Location = new System.Drawing.Point(58, 71);
             this.panel13.Name = "panel13";
             this.panel13.Size = new System.Drawing.Size(60, 24);
             this.panel13.TabIndex = 72;
             // 
-            // m_1bArmGPU
+            // m_lbArmGpu
             // 
-            this.m_1bArmGPU.AutoSize = true;
-            this.m_1bArmGPU.ForeColor = System.Drawing.Color.Black;
-            this.m_1bArmGPU.Location = new System.Drawing.Point(3, 2);
-            this.m_1bArmGPU.Name = "m_1bArmGPU";
-            this.m_1bArmGPU.Size = new System.Drawing.Size(40, 20);
-            this.m_1bArmGPU.TabIndex = 25;
-            this.m_1bArmGPU.Text = "30%";
+            this.m_lbArmGpu.AutoSize = true;
+            this.m_lbArmGpu.ForeColor = System.Drawing.Color.Black;
+            this.m_lbArmGpu.Location = new System.Drawing.Point(3, 2);
+            this.m_lbArmGpu.Name = "m_lbArmGpu";
+            this.m_lbArmGpu.Size = new System.Drawing.Size(40, 20);
+            this.m_lbArmGpu.TabIndex = 25;
+            this.m_lbArmGpu.Text = "30%";
             // 
             // label42
             // 
@@ -1768,7 +1768,7 @@ namespace ObstacleDetection
         private System.Windows.Forms.Label m_lbVideo2Export;
         private System.Windows.Forms.Panel panel11;
         private System.Windows.Forms.Label m_lbSTM32Export;
-        private System.Windows.Forms.Label m_1bArmGPU;
+        private System.Windows.Forms.Label m_lbArmGpu;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Panel panel13;
         private System.Windows.Forms.GroupBox groupBox4;

@@ -559,33 +559,33 @@ namespace ObstacleDetection
             {
                 // When the device is offline, the stored load values are cleared so the labels
                 // show 0% instead of the last values received.
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_RAM = 0;
+                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM = 0;
             }
             // The raw value is in hundredths of a percent. For example, 4567 / 100.0 = 45.67,
             // which rounds to one decimal as 45.7 and is shown as "45.7%". ToString("") uses the
             // general format of the current culture.
-            m_lbVideo1Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_CPU / 100.0, 1)).ToString("")+"%";
-            m_lbVideo1Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_GPU / 100.0, 1)).ToString("")+"%";
-            m_lbVideo1Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo1_RAM / 100.0, 1)).ToString("") + "%";
+            m_lbVideo1Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU / 100.0, 1)).ToString("")+"%";
+            m_lbVideo1Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU / 100.0, 1)).ToString("")+"%";
+            m_lbVideo1Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM / 100.0, 1)).ToString("") + "%";
 
             //设备2
             if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
             {
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_RAM = 0;
+                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM = 0;
             }
-            m_lbVideo2Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_CPU / 100.0,1)).ToString("")+"%";
-            m_lbVideo2Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_GPU / 100.0,1)).ToString("")+"%";
-            m_lbVideo2Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideo2_RAM / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM / 100.0,1)).ToString("")+"%";
 
             //设备3
             if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
             {
                 // The values named X86 are displayed in the labels named Arm.
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_RAM = 0;
+                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM = 0;
             }
-            m_lbArmCpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_CPU / 100.0, 1)).ToString("")+"%";
-            m_1bArmGPU.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_GPU / 100.0, 1)).ToString("") + "%";
-            m_lbArmRam.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86_RAM / 100.0, 1)).ToString("")+"%";
+            m_lbArmCpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU / 100.0, 1)).ToString("")+"%";
+            m_lbArmGpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU / 100.0, 1)).ToString("") + "%";
+            m_lbArmRam.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM / 100.0, 1)).ToString("")+"%";
         }
 
         //界面显示电源信息
@@ -744,13 +744,13 @@ namespace ObstacleDetection
             cMsgPowerControl.Dev_Id = iDevID;
             cMsgPowerControl.ON_OFF = byStatus;
             CArmKernelCSC cArmKernel = CSingleInstance<CModelMgt>.GetInstance().m_cArmKernel;
-            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
-            IPEndPoint ipMasterControlIPAddress = new IPEndPoint(ipMasterCammandAddress, 8666);
+            IPAddress ipPowerAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
+            IPEndPoint ipPowerEndPoint = new IPEndPoint(ipPowerAddress, 8666);
             Byte[] aMessage = MessagePackSerializer.Serialize(cMsgPowerControl);
             aMessage = CSingleInstance<CMessagePack>.GetInstance().AddHeader(aMessage);
             // Send returning false is the only failure reported. A dropped UDP datagram is not
             // detected here.
-            if (CSingleInstance<CAsyncSocketUDPServer>.GetInstance().Send(aMessage, ipMasterControlIPAddress) == false)
+            if (CSingleInstance<CAsyncSocketUDPServer>.GetInstance().Send(aMessage, ipPowerEndPoint) == false)
             {
                 MessageBox.Show("参数下发失败");
             }
@@ -767,11 +767,11 @@ namespace ObstacleDetection
             cMsgHeartBeat.cMsgDefine.receiver = 0x0500;
             cMsgHeartBeat.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
 
-            IPAddress ipMasterCammandAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
-            IPEndPoint ipMasterControlIPAddress = new IPEndPoint(ipMasterCammandAddress, 8666);
+            IPAddress ipPowerAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
+            IPEndPoint ipPowerEndPoint = new IPEndPoint(ipPowerAddress, 8666);
             Byte[] aMessage = MessagePackSerializer.Serialize(cMsgHeartBeat);
             aMessage = CSingleInstance<CMessagePack>.GetInstance().AddHeader(aMessage);
-            if (CSingleInstance<CAsyncSocketUDPServer>.GetInstance().Send(aMessage, ipMasterControlIPAddress) == false)
+            if (CSingleInstance<CAsyncSocketUDPServer>.GetInstance().Send(aMessage, ipPowerEndPoint) == false)
             {
                 MessageBox.Show("参数下发失败");
             }

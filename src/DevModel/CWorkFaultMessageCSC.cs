@@ -37,17 +37,17 @@ namespace ObstacleDetection.DevModel
         public Boolean m_bTRDPStatus;			//TRDP状态
 
         public Boolean m_bX86State;			//X86模块工作状态
-        public UInt16 m_bX86_CPU;
-        public UInt16 m_bX86_GPU;
-        public UInt16 m_bX86_RAM;
+        public UInt16 m_iX86_CPU;
+        public UInt16 m_iX86_GPU;
+        public UInt16 m_iX86_RAM;
 
-        public UInt16 m_bVideo1_CPU;	//视频1的CPU
-        public UInt16 m_bVideo1_GPU;	//视频1的GPU
-        public UInt16 m_bVideo1_RAM;	//视频1的RAM
+        public UInt16 m_iVideo1_CPU;	//视频1的CPU
+        public UInt16 m_iVideo1_GPU;	//视频1的GPU
+        public UInt16 m_iVideo1_RAM;	//视频1的RAM
 
-        public UInt16 m_bVideo2_CPU;	//视频2的CPU
-        public UInt16 m_bVideo2_GPU;	//视频2的GPU
-        public UInt16 m_bVideo2_RAM;	//视频2的RAM
+        public UInt16 m_iVideo2_CPU;	//视频2的CPU
+        public UInt16 m_iVideo2_GPU;	//视频2的GPU
+        public UInt16 m_iVideo2_RAM;	//视频2的RAM
 
         public CWorkFaultMessageCSC()
         {
@@ -84,17 +84,17 @@ namespace ObstacleDetection.DevModel
 
             // These non-zero values are shown until the first status message arrives, then they
             // are overwritten.
-            m_bX86_CPU = 10;	//X86的CPU
-            m_bX86_GPU = 20;	//X86的GPU
-            m_bX86_RAM = 30;	//X86的RAM
+            m_iX86_CPU = 10;	//X86的CPU
+            m_iX86_GPU = 20;	//X86的GPU
+            m_iX86_RAM = 30;	//X86的RAM
 
-            m_bVideo1_CPU = 0;	//视频1的CPU
-            m_bVideo1_GPU = 0;	//视频1的GPU
-            m_bVideo1_RAM = 0;	//视频1的RAM
+            m_iVideo1_CPU = 0;	//视频1的CPU
+            m_iVideo1_GPU = 0;	//视频1的GPU
+            m_iVideo1_RAM = 0;	//视频1的RAM
 
-            m_bVideo2_CPU = 0;	//视频2的CPU
-            m_bVideo2_GPU = 0;	//视频2的GPU
-            m_bVideo2_RAM = 0;	//视频2的RAM
+            m_iVideo2_CPU = 0;	//视频2的CPU
+            m_iVideo2_GPU = 0;	//视频2的GPU
+            m_iVideo2_RAM = 0;	//视频2的RAM
             // Subscription happens last, so every field is initialised before any message can
             // arrive.
             CMessagePack.m_eventReceiveClientMsg += new CMessagePack.m_dgReceiveClientMsg(ReceiveClientMsg);
@@ -329,17 +329,17 @@ namespace ObstacleDetection.DevModel
                                 m_bTRDPStatus = false;
                             }
                             // Load figures are replaced on every message without any range check.
-                            m_bX86_CPU = cMsg.X86_CPU;
-                            m_bX86_GPU = cMsg.X86_GPU;
-                            m_bX86_RAM = cMsg.X86_RAM;
+                            m_iX86_CPU = cMsg.X86_CPU;
+                            m_iX86_GPU = cMsg.X86_GPU;
+                            m_iX86_RAM = cMsg.X86_RAM;
 
-                            m_bVideo1_CPU = cMsg.Video1_CPU;
-                            m_bVideo1_GPU = cMsg.Video1_GPU;
-                            m_bVideo1_RAM = cMsg.Video1_RAM;
+                            m_iVideo1_CPU = cMsg.Video1_CPU;
+                            m_iVideo1_GPU = cMsg.Video1_GPU;
+                            m_iVideo1_RAM = cMsg.Video1_RAM;
 
-                            m_bVideo2_CPU = cMsg.Video2_CPU;
-                            m_bVideo2_GPU = cMsg.Video2_GPU;
-                            m_bVideo2_RAM = cMsg.Video2_RAM;
+                            m_iVideo2_CPU = cMsg.Video2_CPU;
+                            m_iVideo2_GPU = cMsg.Video2_GPU;
+                            m_iVideo2_RAM = cMsg.Video2_RAM;
                             break;
                         }
                     }

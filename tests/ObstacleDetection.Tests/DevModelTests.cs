@@ -38,7 +38,7 @@ namespace ObstacleDetection.Tests
             Assert.True(cModel.m_bPassiveBakingFinishStatus);// 0x200000
             Assert.True(cModel.m_bTRDPStatus);               // 0x800000
             Assert.False(cModel.m_bATPStatus);               // 0x400000
-            Assert.Equal(999, cModel.m_bVideo1_GPU);
+            Assert.Equal(999, cModel.m_iVideo1_GPU);
 
             // a later word rewrites every flag, and other senders are ignored
             cModel.ReceiveClientMsg(Msg(new CMsgWorkFaultMessage { WorkStatusFaultMessage = 0x4000 }, 0x0500, 0x30), s_from);

@@ -35,7 +35,7 @@ namespace ObstacleDetection.Tests
                 Assert.True(cModels.m_cVideoHandleShort.GetOnlineStatus());
                 Assert.True(cModels.m_cVideoHandleShort.m_bReceiveStatus);
                 Assert.Equal(1.5f, cModels.m_cVideoHandleShort.pos1);
-                Assert.True(TestEnv.WaitFor(() => cModels.m_cWorkFault.m_bX86_CPU == 4567));
+                Assert.True(TestEnv.WaitFor(() => cModels.m_cWorkFault.m_iX86_CPU == 4567));
                 Assert.True(cModels.m_cWorkFault.m_bX86State);
                 Assert.True(cModels.m_cWorkFault.m_bShortFocusWorkStatus);
                 Assert.False(cModels.m_cWorkFault.m_bLongFocusWorkStatus);

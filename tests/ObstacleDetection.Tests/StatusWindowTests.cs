@@ -28,7 +28,7 @@ namespace ObstacleDetection.Tests
             {
                 power.Send(new CMsgHeartBeat(), CMessagePack.m_iHeartBeat);
                 power.Send(new CMsgWorkFaultMessage { WorkStatusFaultMessage = 0x4002, Video1_CPU = 4567, X86_RAM = 5000 }, CMessagePack.m_iWorkingstatus);
-                Assert.True(TestEnv.WaitFor(() => cWorkFault.m_bVideo1_CPU == 4567 && cWorkFault.GetOnlineStatus()));
+                Assert.True(TestEnv.WaitFor(() => cWorkFault.m_iVideo1_CPU == 4567 && cWorkFault.GetOnlineStatus()));
             }
             int iHeartbeats = TestEnv.MasterAndPower.Count(CMessagePack.m_iHeartBeat);
             m_frm.timer1_Tick(null, EventArgs.Empty);
