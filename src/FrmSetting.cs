@@ -75,17 +75,17 @@ namespace ObstacleDetection
         /// </summary>
         public void MasterCaliInfo()
         {
-            m_cali_master_cmd.cMsgDefine.msgid = 5;
-            m_cali_master_cmd.cMsgDefine.sender = 0x0100;
-            m_cali_master_cmd.cMsgDefine.receiver = 0x0102;
+            m_cali_master_cmd.cMsgDefine.msgid = CMessagePack.m_iCaliCMd;
+            m_cali_master_cmd.cMsgDefine.sender = CModelBase.m_iMaintenance;
+            m_cali_master_cmd.cMsgDefine.receiver = CModelBase.m_iSecondVideoHandleNo;
             m_cali_master_cmd.cmd = 1;
         }
 
         public void SlaveCaliInfo()
         {
-            m_cali_slave_cmd.cMsgDefine.msgid = 5;
-            m_cali_slave_cmd.cMsgDefine.sender = 0x0100;
-            m_cali_slave_cmd.cMsgDefine.receiver = 0x0101;
+            m_cali_slave_cmd.cMsgDefine.msgid = CMessagePack.m_iCaliCMd;
+            m_cali_slave_cmd.cMsgDefine.sender = CModelBase.m_iMaintenance;
+            m_cali_slave_cmd.cMsgDefine.receiver = CModelBase.m_iFirstVideoHandleNo;
             m_cali_slave_cmd.cmd = 1;
         }
 
@@ -138,8 +138,8 @@ namespace ObstacleDetection
         /// </summary>
         public void startMasterInfo()
         {
-            m_pv_MaterCtl.cMsgDefine.msgid = 2;
-            m_pv_MaterCtl.cMsgDefine.sender = 0x0100;
+            m_pv_MaterCtl.cMsgDefine.msgid = CMessagePack.m_iMasterControl;
+            m_pv_MaterCtl.cMsgDefine.sender = CModelBase.m_iMaintenance;
             m_pv_MaterCtl.cMsgDefine.receiver = 0x0103;
             m_pv_MaterCtl.id = 6;
             m_pv_MaterCtl.speed = 1;
@@ -149,8 +149,8 @@ namespace ObstacleDetection
 
         public void stopMasterInfo()
         {
-            m_pv_MaterCtl.cMsgDefine.msgid = 2;
-            m_pv_MaterCtl.cMsgDefine.sender = 0x0100;
+            m_pv_MaterCtl.cMsgDefine.msgid = CMessagePack.m_iMasterControl;
+            m_pv_MaterCtl.cMsgDefine.sender = CModelBase.m_iMaintenance;
             m_pv_MaterCtl.cMsgDefine.receiver = 0x0103;
             m_pv_MaterCtl.id = 6;
             m_pv_MaterCtl.speed = 1;
@@ -227,9 +227,9 @@ namespace ObstacleDetection
         public void ReceiveClientMsg(CMessageBase cMessage, IPEndPoint cIpAddress)
         {
             
-            // Messages with id 51 and with id 41 are both handled as parameter-setting answers. Id
-            // 54 is used both for the time-check request and for its answer.
-            if(51 == cMessage.cMsgDefine.msgid||41 == cMessage.cMsgDefine.msgid)
+            // Answers to parameter setting and to gray-value setting are both handled as
+            // parameter-setting answers. The time-check id serves the request and its answer.
+            if(CMessagePack.m_iAnswerSetParam == cMessage.cMsgDefine.msgid||CMessagePack.m_iAnswerSetGrayVal == cMessage.cMsgDefine.msgid)
             {
                 m_cAnswerSetParam = (CMsgAnswerSetParam)cMessage;
                 if(m_cAnswerSetParam == null)
@@ -251,7 +251,7 @@ namespace ObstacleDetection
                     }
                 }
             }
-            else if(54 == cMessage.cMsgDefine.msgid)
+            else if(CMessagePack.m_iTimeCheck == cMessage.cMsgDefine.msgid)
             {
                 m_cAnswerTimeCheck = (CMsgTimeCheckRet)cMessage;
                 if(m_cAnswerTimeCheck == null)
@@ -676,17 +676,17 @@ namespace ObstacleDetection
             }
             else
             {
-                cSetParam.cMsgDefine.msgid = 50;
-                cSetParam.cMsgDefine.sender = 0x0100;
+                cSetParam.cMsgDefine.msgid = CMessagePack.m_iSetParam;
+                cSetParam.cMsgDefine.sender = CModelBase.m_iMaintenance;
                 // The board is chosen by comparing object references against the short-focus
                 // handle. Any other handle gets the second receiver id.
                 if (cVideoHandle == CSingleInstance<CModelMgt>.GetInstance().m_cVideoHandleShort)
                 {
-                    cSetParam.cMsgDefine.receiver = 0x0103;
+                    cSetParam.cMsgDefine.receiver = CModelBase.m_iFirstVideoTargetTakeNo;
                 }
                 else
                 {
-                    cSetParam.cMsgDefine.receiver = 0x0104;
+                    cSetParam.cMsgDefine.receiver = CModelBase.m_iSecondVideoTargetTakeNo;
                 }
                 cSetParam.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
 
@@ -737,9 +737,9 @@ namespace ObstacleDetection
         public void SetPowerStatus(int iDevID, Byte byStatus)
         {
             CMsgPowerControl cMsgPowerControl = new CMsgPowerControl();
-            cMsgPowerControl.cMsgDefine.msgid = 70;
-            cMsgPowerControl.cMsgDefine.sender = 0x0100;
-            cMsgPowerControl.cMsgDefine.receiver = 0x0500;
+            cMsgPowerControl.cMsgDefine.msgid = CMessagePack.m_iPowerControl;
+            cMsgPowerControl.cMsgDefine.sender = CModelBase.m_iMaintenance;
+            cMsgPowerControl.cMsgDefine.receiver = CModelBase.m_iStm32No;
             cMsgPowerControl.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
             cMsgPowerControl.Dev_Id = iDevID;
             cMsgPowerControl.ON_OFF = byStatus;
@@ -762,9 +762,9 @@ namespace ObstacleDetection
         public void Sendheartbeat()
         {
             CMsgHeartBeat cMsgHeartBeat = new CMsgHeartBeat();
-            cMsgHeartBeat.cMsgDefine.msgid = 1;
-            cMsgHeartBeat.cMsgDefine.sender = 0x0100;
-            cMsgHeartBeat.cMsgDefine.receiver = 0x0500;
+            cMsgHeartBeat.cMsgDefine.msgid = CMessagePack.m_iHeartBeat;
+            cMsgHeartBeat.cMsgDefine.sender = CModelBase.m_iMaintenance;
+            cMsgHeartBeat.cMsgDefine.receiver = CModelBase.m_iStm32No;
             cMsgHeartBeat.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
 
             IPAddress ipPowerAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
@@ -811,17 +811,17 @@ namespace ObstacleDetection
 
         private void m_lbTimeCheck_Click(object sender, EventArgs e)
         {
-            SendTimeCheck(0x0200);
-            SendTimeCheck(0x0101);
-            SendTimeCheck(0x0102);
+            SendTimeCheck(CModelBase.m_iArmKernelNo);
+            SendTimeCheck(CModelBase.m_iFirstVideoHandleNo);
+            SendTimeCheck(CModelBase.m_iSecondVideoHandleNo);
         }
 
         //校时命令发送
         private void SendTimeCheck(UInt16 receiver)
         {
             CMsgTimeCheck cMsgTimeCheck = new CMsgTimeCheck();
-            cMsgTimeCheck.cMsgDefine.msgid = 54;
-            cMsgTimeCheck.cMsgDefine.sender = 0x0100;
+            cMsgTimeCheck.cMsgDefine.msgid = CMessagePack.m_iTimeCheck;
+            cMsgTimeCheck.cMsgDefine.sender = CModelBase.m_iMaintenance;
             cMsgTimeCheck.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
             cMsgTimeCheck.cMsgDefine.receiver = receiver;
             cMsgTimeCheck.isUtcTime = true;
@@ -832,7 +832,7 @@ namespace ObstacleDetection
             // If the receiver matches none of the three ids, this stays null and the message is
             // still sent.
             IPEndPoint cIPAddress = null;
-            if (0x0200 == cMsgTimeCheck.cMsgDefine.receiver)
+            if (CModelBase.m_iArmKernelNo == cMsgTimeCheck.cMsgDefine.receiver)
             {
                 CArmKernelCSC cArmKernel = CSingleInstance<CModelMgt>.GetInstance().m_cArmKernel;
                 if (cArmKernel.m_cIPAddress == null)
@@ -846,7 +846,7 @@ namespace ObstacleDetection
             }
             // The time-check ids for the short and long boards differ from the receiver ids that
             // SetParam uses for them.
-            if (0x0101 == cMsgTimeCheck.cMsgDefine.receiver)
+            if (CModelBase.m_iFirstVideoHandleNo == cMsgTimeCheck.cMsgDefine.receiver)
             {
                 CVideoHandleCSC cVideoHandle = CSingleInstance<CModelMgt>.GetInstance().m_cVideoHandleShort;
                 if (cVideoHandle.m_cIPAddress == null)
@@ -858,7 +858,7 @@ namespace ObstacleDetection
                 label1.Text = "正在给第一块视频处理板校准时间，请等待...";
                 label1.ForeColor = Color.Red;
             }
-            if (0x0102 == cMsgTimeCheck.cMsgDefine.receiver)
+            if (CModelBase.m_iSecondVideoHandleNo == cMsgTimeCheck.cMsgDefine.receiver)
             {
                 CVideoHandleCSC cVideoHandle = CSingleInstance<CModelMgt>.GetInstance().m_cVideoHandleLong;
                 if (cVideoHandle.m_cIPAddress == null)

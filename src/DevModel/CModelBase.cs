@@ -88,7 +88,7 @@ namespace ObstacleDetection.DevModel
 
 
             //it is heartbeat from the other server
-            if (m_iModelNo == msgbase.cMsgDefine.sender && 1 == msgbase.cMsgDefine.msgid)
+            if (m_iModelNo == msgbase.cMsgDefine.sender && CMessagePack.m_iHeartBeat == msgbase.cMsgDefine.msgid)
             {
                 // The time refreshes before the cast, so a heartbeat of another message type still
                 // keeps the unit online.

@@ -53,9 +53,9 @@ namespace ObstacleDetection.DevModel
 
         public void ReceiveClientMsg(CMessageBase cMessage, IPEndPoint cIpAddress)
         {
-            // Message id 55 carries the power states. The type check still guards against a
-            // message of another class with the same id.
-            if (55 == cMessage.cMsgDefine.msgid)
+            // The power-status message carries the power states. The type check still guards
+            // against a message of another class with the same id.
+            if (CMessagePack.m_iPowerStatusRet == cMessage.cMsgDefine.msgid)
             {
                 CMsgPowerStatus cPower = cMessage as CMsgPowerStatus;
                 if (null == cPower)

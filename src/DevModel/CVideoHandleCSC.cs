@@ -81,9 +81,8 @@ namespace ObstacleDetection.DevModel
 
         public void ReceiveClientMsg(CMessageBase msgbase, IPEndPoint cIpAddress)
         {
-            // Heartbeats carry message id 1. Only heartbeats from this unit's own sender number
-            // are handled.
-            if (msgbase.cMsgDefine.sender == m_iModelNo && 1 == msgbase.cMsgDefine.msgid)
+            // Only heartbeats from this unit's own sender number are handled.
+            if (msgbase.cMsgDefine.sender == m_iModelNo && CMessagePack.m_iHeartBeat == msgbase.cMsgDefine.msgid)
             {
 
                

@@ -144,7 +144,7 @@ namespace ObstacleDetection.MessagePack
                     return;
                 }
                 //判断总长度是否大于消息头中的`bytes`+4，大于这个值说明存在问题
-                if (cMasterMsgHeader.bytes > e._state.m_iLen - 4)
+                if (cMasterMsgHeader.bytes > e._state.m_iLen - CMessageHeader.m_iHeaderLen)
                 {
                     CSingleInstance<CLogHelper>.GetInstance().WriteLog("parse message length failed：" + cMasterMsgHeader.bytes.ToString());
                     return;
@@ -153,7 +153,7 @@ namespace ObstacleDetection.MessagePack
 
                 // Copies exactly the declared length from offset 4. Any extra trailing bytes are
                 // discarded.
-                Array.Copy(e._state.buffer, 4, arrBuf, 0, arrBuf.Length);
+                Array.Copy(e._state.buffer, CMessageHeader.m_iHeaderLen, arrBuf, 0, arrBuf.Length);
                 STReceiveBufFormat cTmpData = new STReceiveBufFormat();
                 cTmpData.arrBuf = arrBuf;
                 cTmpData.cIpAddress = (IPEndPoint)e._state.remote;
@@ -318,15 +318,15 @@ namespace ObstacleDetection.MessagePack
         /// </summary>
         public byte[] AddHeader(byte[] arrBuf)
         {
-            byte[] arrSendBuf = new byte[arrBuf.Length + 4];
+            byte[] arrSendBuf = new byte[arrBuf.Length + CMessageHeader.m_iHeaderLen];
             //小端
             UInt16 iLen = (UInt16)arrBuf.Length;
             byte[] arrTmp = BitConverter.GetBytes(iLen);
-            arrSendBuf[0] = 0x24;
+            arrSendBuf[0] = CMessageHeader.m_byHead;
             arrSendBuf[1] = 0x00;
             arrSendBuf[2] = arrTmp[0];
             arrSendBuf[3] = arrTmp[1];
-            Array.Copy(arrBuf, 0, arrSendBuf, 4, arrBuf.Length);
+            Array.Copy(arrBuf, 0, arrSendBuf, CMessageHeader.m_iHeaderLen, arrBuf.Length);
 
             return arrSendBuf;
         }
