@@ -98,12 +98,6 @@ namespace ObstacleDetection
         private CVlcSdk.VideoUnlockCB _VideoUnlockCB;
         private CVlcSdk.VideoDisplayCB _VideoDisplayCB;
 
-        /// <summary>
-        /// Picked up by the unlock callback per camera but not otherwise used there.
-        /// </summary>
-        private DateTime m_dateShortStart;
-        private DateTime m_dateLongStart;
-
         #endregion
 
         [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
@@ -137,8 +131,6 @@ namespace ObstacleDetection
         {
             this.m_picShort = null;
             this.m_picLong = null;
-            this.m_dateShortStart = DateTime.Now;
-            this.m_dateLongStart = DateTime.Now;
 
             m_hwShortPlay = IntPtr.Zero;
             m_hwLongPlayPtr = IntPtr.Zero;
@@ -192,10 +184,6 @@ namespace ObstacleDetection
         /// </summary>
         public void ReconnectShort()
         {
-            // Read but not used by the loop; the wait is the fixed sleep below.
-            int Reconnectinterval = CSingleInstance<CIniMgt>.GetInstance().GetReconnectInterval();
-            long time = 0;
-
             string strPort = CSingleInstance<CIniMgt>.GetInstance().GetVideoPort();   //获取短焦摄像机的端口
             while (!m_bExitFlag)
             {
@@ -268,9 +256,6 @@ namespace ObstacleDetection
         /// </summary>
         public void ReconnectLong()
         {
-            int Reconnectinterval = CSingleInstance<CIniMgt>.GetInstance().GetReconnectInterval();
-            long time = 0;
-
             string strPort = CSingleInstance<CIniMgt>.GetInstance().GetVideoPort();   //获取长焦摄像机的端口
             while (!m_bExitFlag)
             {
@@ -579,16 +564,13 @@ namespace ObstacleDetection
             {
                 return;
             }
-            DateTime dateStart;
             IntPtr ptrBuf;
             if (opaque == this.m_picShort.Handle)
             {
-                dateStart = this.m_dateShortStart;
                 ptrBuf = m_ptrShortBuf;
             }
             else
             {
-                dateStart = this.m_dateLongStart;
                 ptrBuf = m_ptrLongBuf;
             }
             // Copies height times pitch bytes, 1080 * 7680 = 8,294,400, matching the size

@@ -743,7 +743,6 @@ namespace ObstacleDetection
             cMsgPowerControl.cMsgDefine.seq = CSingleInstance<CGenerateSeq>.GetInstance().GetSeq();
             cMsgPowerControl.Dev_Id = iDevID;
             cMsgPowerControl.ON_OFF = byStatus;
-            CArmKernelCSC cArmKernel = CSingleInstance<CModelMgt>.GetInstance().m_cArmKernel;
             IPAddress ipPowerAddress = IPAddress.Parse(CSingleInstance<CIniMgt>.GetInstance().GetPowerIP());
             IPEndPoint ipPowerEndPoint = new IPEndPoint(ipPowerAddress, 8666);
             Byte[] aMessage = MessagePackSerializer.Serialize(cMsgPowerControl);

@@ -157,13 +157,13 @@ namespace ObstacleDetection.DevModel
 
                    
                     // Readings are copied on every heartbeat that casts, whatever its status.
-                    pos1 = (float)msg.pos1;
-                    pos2 = (float)msg.pos2;
-                    pos3 = (float)msg.pos3;
-                    pos4 = (float)msg.pos4;
-                    pos5 = (float)msg.pos5;
-                    pos6 = (float)msg.pos6;
-                    pos7 = (float)msg.pos7;
+                    pos1 = msg.pos1;
+                    pos2 = msg.pos2;
+                    pos3 = msg.pos3;
+                    pos4 = msg.pos4;
+                    pos5 = msg.pos5;
+                    pos6 = msg.pos6;
+                    pos7 = msg.pos7;
                     
                 }
             }

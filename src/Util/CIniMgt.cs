@@ -64,7 +64,6 @@ namespace ObstacleDetection.Util
             return GetValue("Video", "VlcParams", "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         }
         public bool GetPlayDemo() { return GetInt("Video", "PlayDemo", 0) != 0; }
-        public int GetReconnectInterval() { return GetInt("Video", "ReconnectInterval", 10000); }
         public string GetVideoPort() { return GetValue("Video", "VideoPort", "554"); }
         public string GetDemoUrl() { return GetValue("Video", "DemoUrl", ""); }
 

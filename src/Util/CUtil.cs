@@ -193,8 +193,6 @@ namespace ObstacleDetection.Util
             // Rows are 1.05 high so that neighbouring row strips overlap slightly and leave no
             // hairline gaps when the region is drawn.
             rect.Height = 1.05f;
-            int xDoCutting = 0;
-            int yDoCutting = 0;
             int dStart = -1;
             for (int y = 0; y < height; y++)
             {
@@ -332,9 +330,6 @@ namespace ObstacleDetection.Util
         {
             try
             {
-                int new_width;
-                int new_height;
-                ImageFormat tFormat = SourceImage.RawFormat;
                 //按比例缩放 
                 Bitmap outBmp = new Bitmap(TargetWidth, TargetHeight);
                 Graphics g = Graphics.FromImage(outBmp);
@@ -342,34 +337,6 @@ namespace ObstacleDetection.Util
                 {
                     //清空画布并以白色背景填充 
                     g.Clear(System.Drawing.Color.White);
-                }
-
-                // These branches work out aspect-kept sizes, but the draw below does not use
-                // new_width or new_height.
-                if (SourceImage.Width > TargetWidth && SourceImage.Height <= TargetHeight)
-                {
-                    new_width = TargetWidth;
-                    new_height = new_width * SourceImage.Height / SourceImage.Width;
-                }
-                else if (SourceImage.Width <= TargetWidth && SourceImage.Height > TargetHeight)
-                {
-                    new_height = TargetHeight;
-                    new_width = new_height * SourceImage.Width / SourceImage.Height;
-                }
-                else if (SourceImage.Width <= TargetWidth && SourceImage.Height <= TargetHeight)
-                {
-                    new_width = SourceImage.Width;
-                    new_height = SourceImage.Height;
-                }
-                else
-                {
-                    new_width = TargetWidth;
-                    new_height = new_width * SourceImage.Height / SourceImage.Width;
-                    if (new_height > TargetHeight)//宽度比按比例缩放的要大,取消整个图片 
-                    {
-                        new_height = TargetHeight;
-                        new_width = new_height * SourceImage.Width / SourceImage.Height;
-                    }
                 }
 
                 g.DrawImage(SourceImage, 0, 0, TargetWidth, TargetHeight);
@@ -404,35 +371,10 @@ namespace ObstacleDetection.Util
             // returns false so the call is not aborted.
             Image thumnail = oldImage.GetThumbnailImage(newWidth, newHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
             Bitmap img = new Bitmap(thumnail);
-            ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
-            if (encoderInfo != null)
-            {
-                EncoderParameters encoderParams = new EncoderParameters(1);
-                //参数ImageQuality可设置范围0~100,用于控制保存JGP的图片质量
-                encoderParams.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)100);
-                encoderParams.Dispose();
-                encoderParams = null;
-            }
-            encoderInfo = null;
             thumnail.Dispose();
-            thumnail = null;
             return img;
         }
         private bool ThumbnailCallback() { return false; }
-
-        /// <summary> 
-        /// 获取ImageCodeInfo信息
-        /// </summary>
-        private ImageCodecInfo GetEncoderInfo(string mimeType)
-        {
-            ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
-            for (int i = 0; i < encoders.Length; i++)
-            {
-                if (encoders[i].MimeType == mimeType)
-                    return encoders[i];
-            }
-            return null;
-        }
 
         public struct PicSize
         {
@@ -558,7 +500,7 @@ namespace ObstacleDetection.Util
                     g.DrawImage(tumEplashBmp, new System.Drawing.Point(0, 0));
                     System.Windows.Forms.Application.DoEvents();
                     // Delays are in units of 10 ms, so a value of 5 waits 50 ms.
-                    System.Threading.Thread.Sleep((int)fc[i] * 10);
+                    System.Threading.Thread.Sleep(fc[i] * 10);
                 }
             }
         }
@@ -572,11 +514,9 @@ namespace ObstacleDetection.Util
         public Int64 Get1970ToNowMicroSeconds()
         {
             DateTime utcDateTime = DateTime.UtcNow;
-            utcDateTime = utcDateTime.ToUniversalTime();
             // 621355968000000000 is the tick count at 1970-01-01 UTC, and there are 10 ticks per
-            // microsecond. Integer division truncates before the cast to double.
-            double ms = (utcDateTime.Ticks - 621355968000000000L) / 10;
-            return (long)ms;
+            // microsecond.
+            return (utcDateTime.Ticks - 621355968000000000L) / 10;
         }
         #endregion
 
