@@ -277,7 +277,7 @@ namespace ObstacleDetection
         public void ShowWorkStatus()
         {
             //短焦视频检测模块工作状态
-            if(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bShortFocusWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bShortFocusWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                m_plShortFocusWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -291,7 +291,7 @@ namespace ObstacleDetection
                 m_plShortFocusWorkStatus.Tag = 0;
             }
             //长焦视频检测模块工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bLongFocusWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bLongFocusWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plLongFocusWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -303,7 +303,7 @@ namespace ObstacleDetection
                 m_plLongFocusWorkStatus.Tag = 0;
             }
             //雷达目标检测模块工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bRanderWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bRanderWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plRanderWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -315,7 +315,7 @@ namespace ObstacleDetection
                 m_plRanderWorkStatus.Tag = 0;
             }
             //MVB管理模块工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bMVBWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bMVBWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plMVBWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -327,7 +327,7 @@ namespace ObstacleDetection
                 m_plMVBWorkStatus.Tag = 0;
             }
             //TRDP对外通讯工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bTRDPStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bTRDPStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plTRDPStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -339,7 +339,7 @@ namespace ObstacleDetection
                 m_plTRDPStatus.Tag = 0;
             }
             //左障碍物
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bLeftObstacleStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bLeftObstacleStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plLeftObstacleStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -351,7 +351,7 @@ namespace ObstacleDetection
                 m_plLeftObstacleStatus.Tag = 0;
             }
             //右障碍物
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bRightObstacleStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bRightObstacleStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plRightObstacleStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -363,7 +363,7 @@ namespace ObstacleDetection
                 m_plRightObstacleStatus.Tag = 0;
             }
             //左脱轨
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bLeftDerailmentStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bLeftDerailmentStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plLeftDerailmentStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -375,7 +375,7 @@ namespace ObstacleDetection
                 m_plLeftDerailmentStatus.Tag = 0;
             }
             //右脱轨
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bRightDerailmentStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bRightDerailmentStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plRightDerailmentStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -392,7 +392,7 @@ namespace ObstacleDetection
         public void ShowReceiveStatus()
         {
             //短焦视频数据接收状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bShortFocusReceiveStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bShortFocusReceiveStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plShortFocusReceiveStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -404,7 +404,7 @@ namespace ObstacleDetection
                 m_plShortFocusReceiveStatus.Tag = 0;
             }
             //长焦视频数据接收状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bLongFocusReceiveStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bLongFocusReceiveStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plLongFocusReceiveStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -417,7 +417,7 @@ namespace ObstacleDetection
             }
 
             //雷达源数据接收状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bRanderReceiveStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bRanderReceiveStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plRanderReceiveStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -429,7 +429,7 @@ namespace ObstacleDetection
                 m_plRanderReceiveStatus.Tag = 0;
             }
             //IMU数据接收状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bIMUReceiveStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bIMUReceiveStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plIMUReceiveStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -441,7 +441,7 @@ namespace ObstacleDetection
                 m_plIMUReceiveStatus.Tag = 0;
             }
             //主动制动状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plActiveBakingStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -453,7 +453,7 @@ namespace ObstacleDetection
                 m_plActiveBakingStatus.Tag = 0;
             }
             //主动制动工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plActiveBakingWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -465,7 +465,7 @@ namespace ObstacleDetection
                 m_plActiveBakingWorkStatus.Tag = 0;
             }
             //主动制动完成状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingFinishStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bActiveBakingFinishStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plActiveBakingFinishStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -478,7 +478,7 @@ namespace ObstacleDetection
             }
 
             //被动制动状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plPassiveBakingStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -490,7 +490,7 @@ namespace ObstacleDetection
                 m_plPassiveBakingStatus.Tag = 0;
             }
             //被动制动工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingWorkStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingWorkStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plPassiveBakingWorkStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -502,7 +502,7 @@ namespace ObstacleDetection
                 m_plPassiveBakingWorkStatus.Tag = 0;
             }
             //被动制动完成状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingFinishStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bPassiveBakingFinishStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plPassiveBakingFinishStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -514,7 +514,7 @@ namespace ObstacleDetection
                 m_plPassiveBakingFinishStatus.Tag = 0;
             }
             //ATP信号状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bATPStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bATPStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plATPStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -526,7 +526,7 @@ namespace ObstacleDetection
                 m_plATPStatus.Tag = 0;
             }
             //TRDP对外通讯工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bTRDPStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bTRDPStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plTRDPStatus.BackgroundImage = Properties.Resources.dot_green;
@@ -538,7 +538,7 @@ namespace ObstacleDetection
                 m_plTRDPStatus.Tag = 0;
             }
             //X86工作状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bX86State && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bX86State && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 //设置圆灯为绿色
                 m_plX86Workstate.BackgroundImage = Properties.Resources.dot_green;
@@ -555,44 +555,44 @@ namespace ObstacleDetection
         public void ShowCpuMsg()
         {
             //设备1
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false) 
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false) 
             {
                 // When the device is offline, the stored load values are cleared so the labels
                 // show 0% instead of the last values received.
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM = 0;
+                CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM = 0;
             }
             // The raw value is in hundredths of a percent. For example, 4567 / 100.0 = 45.67,
             // which rounds to one decimal as 45.7 and is shown as "45.7%". ToString("") uses the
             // general format of the current culture.
-            m_lbVideo1Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU / 100.0, 1)).ToString("")+"%";
-            m_lbVideo1Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU / 100.0, 1)).ToString("")+"%";
-            m_lbVideo1Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM / 100.0, 1)).ToString("") + "%";
+            m_lbVideo1Cpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_CPU / 100.0, 1)).ToString("")+"%";
+            m_lbVideo1Gpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_GPU / 100.0, 1)).ToString("")+"%";
+            m_lbVideo1Ram.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo1_RAM / 100.0, 1)).ToString("") + "%";
 
             //设备2
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
             {
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM = 0;
+                CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM = 0;
             }
-            m_lbVideo2Cpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU / 100.0,1)).ToString("")+"%";
-            m_lbVideo2Gpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU / 100.0,1)).ToString("")+"%";
-            m_lbVideo2Ram.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Cpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_CPU / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Gpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_GPU / 100.0,1)).ToString("")+"%";
+            m_lbVideo2Ram.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iVideo2_RAM / 100.0,1)).ToString("")+"%";
 
             //设备3
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus() == false)
             {
                 // The values named X86 are displayed in the labels named Arm.
-                CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU = CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM = 0;
+                CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU = CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM = 0;
             }
-            m_lbArmCpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU / 100.0, 1)).ToString("")+"%";
-            m_lbArmGpu.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU / 100.0, 1)).ToString("") + "%";
-            m_lbArmRam.Text = (Math.Round(CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM / 100.0, 1)).ToString("")+"%";
+            m_lbArmCpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_CPU / 100.0, 1)).ToString("")+"%";
+            m_lbArmGpu.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_GPU / 100.0, 1)).ToString("") + "%";
+            m_lbArmRam.Text = (Math.Round(CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_iX86_RAM / 100.0, 1)).ToString("")+"%";
         }
 
         //界面显示电源信息
         public void ShowPowerMsg()
         {
             //短焦摄像机电源状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bStrongPowerStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bStrongPowerStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 // Tag 1 means the on image is showing. m_plShortFocusPower_Click reads this value
                 // to decide which way to toggle.
@@ -606,7 +606,7 @@ namespace ObstacleDetection
             }
 
             //视频处理板电源状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bVideoProcessPowerStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bVideoProcessPowerStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 m_plShortVideo1Power.BackgroundImage = Properties.Resources.Poweron;
                 m_plShortVideo1Power.Tag = 1;
@@ -618,7 +618,7 @@ namespace ObstacleDetection
             }
 
             //核心板电源状态
-            if (CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.m_bArmPowerStatus && CSingleInstance<ObstacleDetection.DevModel.CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
+            if (CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.m_bArmPowerStatus && CSingleInstance<CModelMgt>.GetInstance().m_cWorkFault.GetOnlineStatus())
             {
                 m_plArmKernelPower.BackgroundImage = Properties.Resources.Poweron;
                 m_plArmKernelPower.Tag = 1;

@@ -14,7 +14,7 @@ namespace ObstacleDetection.MessagePack
         public CMessageBase()
         {
             cMsgDefine = new CMsgPackDefine();
-            cMsgDefine.timestamp = CSingleInstance<ObstacleDetection.Util.CUtil>.GetInstance().Get1970ToNowMicroSeconds();
+            cMsgDefine.timestamp = CSingleInstance<CUtil>.GetInstance().Get1970ToNowMicroSeconds();
         }
     }
 }

@@ -348,7 +348,7 @@ namespace ObstacleDetection.Util
             }
             catch (System.Exception ex)
             {
-                CSingleInstance<ObstacleDetection.Util.CLogHelper>.GetInstance().WriteLog("Zoom Pic failed", ex);
+                CSingleInstance<CLogHelper>.GetInstance().WriteLog("Zoom Pic failed", ex);
             }
             return null;
         }
@@ -598,7 +598,7 @@ namespace ObstacleDetection.Util
             }
             // The scale is an integer multiplier, so fractional display scaling cannot be
             // expressed here.
-            left *= CSingleInstance<ObstacleDetection.Util.CIniMgt>.GetInstance().GetSystemScale();
+            left *= CSingleInstance<CIniMgt>.GetInstance().GetSystemScale();
             //返回值 
             return left;
         }
@@ -618,7 +618,7 @@ namespace ObstacleDetection.Util
                 //获取父窗口，并重新赋值 
                 control = control.Parent;
             }
-            top *= CSingleInstance<ObstacleDetection.Util.CIniMgt>.GetInstance().GetSystemScale();
+            top *= CSingleInstance<CIniMgt>.GetInstance().GetSystemScale();
             return top;
         }
 
